@@ -72,7 +72,7 @@ namespace CalibrationControlLib.Helper
             }
         }
 
-        public CalibrationInitiator Initiator
+        public CalibrationControlLib.CalibrationInitiator Initiator
         {
             get;
             set;
@@ -138,7 +138,7 @@ namespace CalibrationControlLib.Helper
                 this.CommandHandler = new CommandHandler(mainScreen);
                 this.CalibrationMessage = new CalibrationMessages(mainScreen);
                 this.DataProvider = new DataProvider();
-                CalibrationInitiator calibInitiator = new CalibrationInitiator(mainScreen);
+                CalibrationControlLib.CalibrationInitiator calibInitiator = new CalibrationControlLib.CalibrationInitiator(mainScreen);
                 calibInitiator.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
                 this.Initiator = calibInitiator;
                 this.Navigator = new NavigationControl(mainScreen);
