@@ -112,6 +112,8 @@ namespace CalibrationControlLib
             
             switch (state)
             {
+                case CalibrationStates.CalibrationDisabledState:
+                case CalibrationStates.InitialStateWithCalibrationScreenLoad:
                 case CalibrationStates.InitialStateWithNoCalibrationSelection:
                     InitializeStateWithNoCalibration();
                     break;

@@ -402,8 +402,7 @@ namespace CalibrationControlLib
         /// <returns></returns>
         public List<IParameter> GetCurrentScreenParameters()
         {
-            // Always returns null.
-            return null;
+            return new List<IParameter>((GlobaldataProvider as GlobalDataProvider).globalData.Collection.ParameterList);
         }
 
         /// <summary>
