@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace CalibrationControlLib.Helper
 {
     /// <summary>
-    /// Background reader and writer panel of the calibration screen.
+    /// Panel with background workers for reading, writing and reading the factory measurement.
+    /// The screen itself uses CalibrationControlLib.CalibrationInitiator.
     /// </summary>
     public partial class CalibrationInitiator : UserControl
     {
