@@ -130,9 +130,6 @@ namespace CalibrationControlLib.Helper
                         }
                         else
                         {
-                            // The actual command gets its own retry budget, separate from the
-                            // Reset/Cancel attempts.
-                            currentTrial = 0;
                             commandExecutionStep = CommandExecutionStep.SendingActualCommand;
                             IParameter commandparam = globalDataProvider.globalData.Collection.GetParameterFromID(Resources.CommandParameterID);
                             commandparam.ParameterCurrentValue = globalDataProvider.globalData.DataProvider.CommandDataProvider(currentCommand);

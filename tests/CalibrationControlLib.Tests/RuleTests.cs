@@ -163,9 +163,9 @@ namespace CalibrationControlLib.Tests
             {
                 host.SelectMode(4);
                 host.Click("startButton");
-                host.RefuseWrites = true;
+                host.RefusedWrite = "50001=216";
                 host.Click("applyButton");
-                Assert.Equal(new[] { "0", "0", "0" }, host.Commands());
+                Assert.Equal(new[] { "0", "216", "0", "216", "0", "216" }, host.Commands());
                 Assert.Equal("Error : Command execution failed :(", host.Find<Label>("LInfoEndOfCalib").Text);
             }
         }

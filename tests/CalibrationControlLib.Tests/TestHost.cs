@@ -38,6 +38,11 @@ namespace CalibrationControlLib.Tests
         public readonly Queue<string> Responses = new Queue<string>();
 
         public bool RefuseWrites;
+
+        /// <summary>
+        /// A write, as ID=value, that the device refuses while it takes the others.
+        /// </summary>
+        public string RefusedWrite;
         public bool Closed;
         private readonly ConcurrentQueue<Func<object>> answers = new ConcurrentQueue<Func<object>>();
 
@@ -141,7 +146,7 @@ namespace CalibrationControlLib.Tests
         public void WriteParameters(List<IParameter> parameters)
         {
             Writes.AddRange(parameters.Select(p => p.ParameterID + "=" + p.ParameterCurrentValue));
-            bool written = !RefuseWrites && Device.Write(parameters);
+            bool written = !RefuseWrites && !parameters.Any(p => p.ParameterID + "=" + p.ParameterCurrentValue == RefusedWrite) && Device.Write(parameters);
             answers.Enqueue(() => written ? "true" : "false");
         }
 
