@@ -169,7 +169,7 @@ namespace CalibrationControlLib
                     PhysicalCalibrationWithNext2Clicked();
                     break;
                 case CalibrationStates.PhysicalCalibrationWithNext3Clicked:
-                    PhysicalCalibrationWithNext2Clicked();
+                    PhysicalCalibrationWithNext3Clicked();
                     break;
                 case CalibrationStates.PhysicalCalibrationWithNext4Clicked:
                     PhysicalCalibrationWithNext4Clicked();

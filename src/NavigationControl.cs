@@ -301,8 +301,8 @@ namespace CalibrationControlLib
                         }
                         else
                         {
+                            // The state handler sends the store command.
                             globalDataProvider.globalData.CurrentCalibrationState = CalibrationControlLib.Helper.CalibrationStates.ZeroAdjustmentWithSaveClicked;
-                            SendSingleCommand();
                         }
                         break;
                     case Helper.CalibrationStates.ZeroAdjustmentWithSaveClicked:

@@ -151,7 +151,7 @@ namespace CalibrationControlLib.ControlLibrary
                 // DataSource is set.
                 DataSource = null;
                 Items.Clear();
-                string parameterChoices = Parameter.ParameterChoices.Trim();
+                string parameterChoices = (Parameter.ParameterChoices ?? string.Empty).Trim();
                 // With no choice list, the entries are every integer from the low limit to the
                 // high limit inclusive. For example, limits 1 and 3 give "1", "2", "3".
                 if (string.IsNullOrEmpty(Parameter.ParameterChoices))

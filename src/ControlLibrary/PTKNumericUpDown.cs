@@ -83,8 +83,8 @@ namespace CalibrationControlLib.ControlLibrary
             {
                 // Maximum is set before Minimum. With limits "0" and "500", a Minimum of 0 never
                 // exceeds the current Maximum, so no range exception is raised midway.
-                this.Maximum = int.Parse(Parameter.ParameterHighLimit, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
-                this.Minimum = int.Parse(Parameter.ParameterLowLimit, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
+                this.Maximum = decimal.Parse(Parameter.ParameterHighLimit, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
+                this.Minimum = decimal.Parse(Parameter.ParameterLowLimit, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
                 try
                 {
                     // A current value that cannot be parsed, or that falls outside the new range,

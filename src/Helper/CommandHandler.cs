@@ -30,6 +30,11 @@ namespace CalibrationControlLib.Helper
         /// 3 attempts in all.
         /// </summary>
         private int numberOfTrials = 3;
+        /// <summary>
+        /// Set when a read is asked for while the worker is still busy; the read starts when the
+        /// worker completes.
+        /// </summary>
+        private bool isReadPending = false;
 
         private ICustomScreen parentControl;
         private GlobalDataProvider globalDataProvider;
@@ -50,6 +55,11 @@ namespace CalibrationControlLib.Helper
         #region BGWorker
         void communicator_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (isReadPending)
+            {
+                isReadPending = false;
+                this.ReadCommandExecutionResponse();
+            }
         }
 
         void communicator_DoWork(object sender, DoWorkEventArgs e)
@@ -225,10 +235,17 @@ namespace CalibrationControlLib.Helper
                 bool isbusy = this.communicator.IsBusy;
                 List<string> parameterids = new List<string>();
                 parameterids.Add(Resources.ResponseParameterID);
-                // Only one read runs at a time in this flow, because a new read is started only
-                // from a completed one. RunWorkerAsync throws InvalidOperationException if the
-                // worker is still busy.
-                this.communicator.RunWorkerAsync(parameterids);
+                // The answer to the worker's read can come before the worker completes, and
+                // RunWorkerAsync throws InvalidOperationException while it is busy, so the next read
+                // then waits for the completion.
+                if (isbusy)
+                {
+                    isReadPending = true;
+                }
+                else
+                {
+                    this.communicator.RunWorkerAsync(parameterids);
+                }
             }
         }
         #endregion

@@ -127,8 +127,8 @@ namespace CalibrationControlLib.Helper
 
         public void InitializeGlobalData(CustomScreenInterface.ICustomScreen mainScreen)
         {
-            // Any exception is swallowed, so a failure partway leaves the later properties null
-            // and nothing reports it.
+            // A failure partway is passed on with its cause, instead of leaving the later
+            // properties null.
             try
             {
                 this.MainScreen = mainScreen;
@@ -147,7 +147,10 @@ namespace CalibrationControlLib.Helper
                 this.CalibrationProcedure = new CalibrationProcedure(this.Navigator, this.Initiator, mainScreen);
 
             }
-            catch (Exception) { }
+            catch (Exception exp)
+            {
+                throw new InvalidOperationException("Error in initializing the calibration screen", exp);
+            }
         }
 
         /// <summary>

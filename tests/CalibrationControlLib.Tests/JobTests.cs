@@ -147,7 +147,7 @@ namespace CalibrationControlLib.Tests
                 host.Click("applyButton");
                 Assert.Equal("0", host.Find<TextBox>("tbZeroCalibResult").Text);
                 host.Click("startButton");
-                Assert.Equal(new[] { "216", "222" }, host.Commands().Where(c => c != "0"));
+                Assert.Equal(new[] { "0", "216", "0", "222" }, host.Commands());
                 Assert.Equal("Zero Adjustment: Zero performed Successfully ..........", host.Dialogs[0]);
             }
         }
@@ -197,11 +197,14 @@ namespace CalibrationControlLib.Tests
             }
         }
 
-        [Fact]
-        public void CommandHandler_CancelsFirstPollsAndHandsTheResultOn()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CommandHandler_CancelsFirstPollsAndHandsTheResultOn(bool answerAtOnce)
         {
             using (TestHost host = new TestHost().Open())
             {
+                host.AnswerAtOnce = answerAtOnce;
                 host.SelectMode(3);
                 host.Click("applyButton");
                 host.Responses.Enqueue("1");

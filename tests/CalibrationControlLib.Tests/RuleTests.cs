@@ -18,6 +18,7 @@ namespace CalibrationControlLib.Tests
         [Theory]
         [InlineData("{g:kg:t}{0:1:2}", "false", "1", "g|kg|t", "kg")]
         [InlineData("", "false", "2", "1|2|3", "2")]
+        [InlineData(null, "false", "2", "1|2|3", "2")]
         [InlineData("{g:kg}{0:1}", "true", "oz", "g|kg|oz", "oz")]
         [InlineData("{h--m:s}{0:1}", "false", "0", "h:m|s", "h:m")]
         [InlineData("{g:kg}{0}", "false", "0", "", "")]
@@ -46,6 +47,14 @@ namespace CalibrationControlLib.Tests
                 combo.UpdateParameter();
                 Assert.Equal("   7", combo.Parameter.ParameterCurrentValue);
             }
+        }
+
+        [Fact]
+        public void NumericUpDown_TakesLimitsBeyondAnInt()
+        {
+            PTKNumericUpDown box = new PTKNumericUpDown() { Parameter = new DeviceParameter() };
+            box.UpdateUI(new DeviceParameter() { ParameterCurrentValue = "5000", ParameterLowLimit = "0", ParameterHighLimit = "4294967295" });
+            Assert.Equal(5000, box.Value);
         }
 
         [Theory]

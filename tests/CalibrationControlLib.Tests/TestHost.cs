@@ -43,7 +43,14 @@ namespace CalibrationControlLib.Tests
         /// A write, as ID=value, that the device refuses while it takes the others.
         /// </summary>
         public string RefusedWrite;
+
+        /// <summary>
+        /// Answers as soon as the window's message loop runs, as a prompt host does, instead of
+        /// one at a time from Settle.
+        /// </summary>
+        public bool AnswerAtOnce;
         public bool Closed;
+        private int answered;
         private readonly ConcurrentQueue<Func<object>> answers = new ConcurrentQueue<Func<object>>();
 
         public TestHost()
@@ -110,7 +117,12 @@ namespace CalibrationControlLib.Tests
             while (quiet.ElapsedMilliseconds < 1000)
             {
                 Assert.True(total.ElapsedMilliseconds < 30000, "the screen did not settle");
+                int before = answered;
                 Application.DoEvents();
+                if (answered != before)
+                {
+                    quiet.Restart();
+                }
                 Func<object> answer;
                 if (answers.TryDequeue(out answer))
                 {
@@ -132,7 +144,7 @@ namespace CalibrationControlLib.Tests
             {
                 Reads.Add(string.Join(" ", asked));
             }
-            answers.Enqueue(delegate
+            Answer(delegate
             {
                 List<IParameter> read = Device.Read(asked);
                 if (asked.SequenceEqual(new[] { Transmitter.ResponseID }) && Responses.Count > 0 && read.Count == 1)
@@ -147,7 +159,23 @@ namespace CalibrationControlLib.Tests
         {
             Writes.AddRange(parameters.Select(p => p.ParameterID + "=" + p.ParameterCurrentValue));
             bool written = !RefuseWrites && !parameters.Any(p => p.ParameterID + "=" + p.ParameterCurrentValue == RefusedWrite) && Device.Write(parameters);
-            answers.Enqueue(() => written ? "true" : "false");
+            Answer(() => written ? "true" : "false");
+        }
+
+        private void Answer(Func<object> answer)
+        {
+            if (AnswerAtOnce)
+            {
+                Window.BeginInvoke((MethodInvoker)delegate
+                {
+                    answered++;
+                    Screen.SetDataToCustomScreen(answer());
+                });
+            }
+            else
+            {
+                answers.Enqueue(answer);
+            }
         }
 
         public void GetParameters(List<string> parameterIDs, out List<IParameter> parameters)
