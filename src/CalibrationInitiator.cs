@@ -384,7 +384,7 @@ namespace CalibrationControlLib
                     // it "No" first makes that nested call skip its block, so only this handler
                     // sets the state. The tag goes back to "Yes" at the end so later user clicks
                     // are handled again.
-                    checkBoxZeroSensit.Tag = ToBeHandled.No.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    checkBoxZeroSensit.Tag = ToBeHandled.No.ToString();
                     // Checking one box clears and disables the other, so at most one sensitivity
                     // is edited at a time. Unchecking re-enables the other box.
                     if (checkBoxSensorSensit.Checked)
@@ -399,7 +399,7 @@ namespace CalibrationControlLib
                         checkBoxZeroSensit.Checked = false;
                         checkBoxZeroSensit.Enabled = true;
                     }
-                    checkBoxZeroSensit.Tag = ToBeHandled.Yes.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    checkBoxZeroSensit.Tag = ToBeHandled.Yes.ToString();
                 }
             }
             else if (sender == checkBoxZeroSensit)
@@ -409,7 +409,7 @@ namespace CalibrationControlLib
                     // Same guard in reverse. The sensor box is tagged "No" while this branch
                     // changes its Checked, so the nested event does not overwrite the state set
                     // here.
-                    checkBoxSensorSensit.Tag = ToBeHandled.No.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    checkBoxSensorSensit.Tag = ToBeHandled.No.ToString();
                     if (checkBoxZeroSensit.Checked)
                     {
                         globalDataProvider.globalData.CurrentCalibrationState = CalibrationStates.TheoriticalCalibrationWithSensitivityChanged;
@@ -422,7 +422,7 @@ namespace CalibrationControlLib
                         checkBoxSensorSensit.Checked = false;
                         checkBoxSensorSensit.Enabled = true;
                     }
-                    checkBoxSensorSensit.Tag = ToBeHandled.Yes.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    checkBoxSensorSensit.Tag = ToBeHandled.Yes.ToString();
                 }
             }           
         }
@@ -521,7 +521,7 @@ namespace CalibrationControlLib
             }
             else
             {
-                if (ptkcontrol.Tag.ToString() == ToBeHandled.No.ToString(System.Globalization.CultureInfo.InvariantCulture))
+                if (ptkcontrol.Tag.ToString() == ToBeHandled.No.ToString())
                 {
                     return false;
                 }
@@ -663,12 +663,12 @@ namespace CalibrationControlLib
             // Unchecking the boxes here must not reach the state changes in
             // CheckBoxCheckedChanged. Each box is tagged "No" around its own Checked = false and
             // reset to "Yes" right after.
-            checkBoxSensorSensit.Tag = ToBeHandled.No.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            checkBoxSensorSensit.Tag = ToBeHandled.No.ToString();
             checkBoxSensorSensit.Checked = false;
-            checkBoxSensorSensit.Tag = ToBeHandled.Yes.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            checkBoxZeroSensit.Tag = ToBeHandled.No.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            checkBoxSensorSensit.Tag = ToBeHandled.Yes.ToString();
+            checkBoxZeroSensit.Tag = ToBeHandled.No.ToString();
             checkBoxZeroSensit.Checked = false;
-            checkBoxZeroSensit.Tag = ToBeHandled.Yes.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            checkBoxZeroSensit.Tag = ToBeHandled.Yes.ToString();
 
 
           
@@ -914,7 +914,7 @@ namespace CalibrationControlLib
             {
                 parameters.Add(cbScaleInterval.Parameter);
             }
-            if (cbUnit.Text.ToString(System.Globalization.CultureInfo.InvariantCulture) != cbUnit.Parameter.ParameterCurrentValue)
+            if (cbUnit.Text != cbUnit.Parameter.ParameterCurrentValue)
             {
                 parameters.Add(cbUnit.Parameter);
             }

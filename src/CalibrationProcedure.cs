@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CalibrationControlLib.ControlLibrary;
 using CalibrationControlLib.Helper;
 using CustomScreenInterface;
-using System.Globalization;
 
 #endregion
 
@@ -484,7 +483,7 @@ namespace CalibrationControlLib
                 // Branching on the enum member's name means every state whose name contains
                 // "physical", in any case, gets the extra fields. Renaming enum members changes
                 // which states take this path.
-                if (globalDataProvider.globalData.CurrentCalibrationState.ToString(CultureInfo.InvariantCulture).ToLower().Contains("physical"))
+                if (globalDataProvider.globalData.CurrentCalibrationState.ToString().ToLower().Contains("physical"))
                 {
                     // In physical calibration the zero result is also acquired, so with one
                     // segment the zero field is enabled. Segments 2 and 3 are shown but stay

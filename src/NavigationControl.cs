@@ -138,7 +138,7 @@ namespace CalibrationControlLib
                         // change, so a second click cannot write again while the new state is
                         // being applied.
                         globalDataProvider.globalData.Initiator.WriteParameters();
-                        (sender as Button).Enabled = false;
+                        applyButton.Enabled = false;
                         globalDataProvider.globalData.CurrentCalibrationState = CalibrationControlLib.Helper.CalibrationStates.InitialStateWithNoCalibrationSelection;
                         break;
 
@@ -175,7 +175,7 @@ namespace CalibrationControlLib
                         break;
                     case Helper.CalibrationStates.InitialStateWithZeroAdjustmentSelection:
                         globalDataProvider.globalData.Initiator.WriteParameters();
-                        (sender as Button).Enabled = false;
+                        applyButton.Enabled = false;
                         // The state is assigned its own current value. Any reaction relies on the
                         // setter acting even when the value does not change.
                         globalDataProvider.globalData.CurrentCalibrationState = CalibrationControlLib.Helper.CalibrationStates.InitialStateWithZeroAdjustmentSelection;
@@ -221,7 +221,7 @@ namespace CalibrationControlLib
                     case Helper.CalibrationStates.SpanAdjustmentWithNextClicked:
 			// In this state the Start button shows either Restart or Save. The caption decides
 			// which action applies.
-			if((sender as Button).Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
+			if(StartButton.Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
 			{
 			    globalDataProvider.globalData.CalibrationProcedure.DisplayProgressMessage(true, "Initializing Span Adjustment ...");
                             commandState = NavigationControl.CommandState.SendingSpanAdjustmentStartCommand;
@@ -251,7 +251,7 @@ namespace CalibrationControlLib
                     case Helper.CalibrationStates.PhysicalCalibrationWithNext3Clicked:
 			// Restart sends the start-physical-calibration command again. Any other caption here
 			// is Save, which moves the flow to the save state.
-			if((sender as Button).Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
+			if(StartButton.Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
 			{
 			     globalDataProvider.globalData.CalibrationProcedure.UpdateUserInformation(new List<string>());
                              commandState = NavigationControl.CommandState.SendingStartPhysicalCalibrationCommand;
@@ -266,7 +266,7 @@ namespace CalibrationControlLib
 			}
                         break;
                     case Helper.CalibrationStates.PhysicalCalibrationWithNext4Clicked:
-			if((sender as Button).Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
+			if(StartButton.Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
 			{
 			     globalDataProvider.globalData.CalibrationProcedure.UpdateUserInformation(new List<string>());
                              commandState = NavigationControl.CommandState.SendingStartPhysicalCalibrationCommand;
@@ -293,8 +293,6 @@ namespace CalibrationControlLib
                         globalDataProvider.globalData.CurrentCalibrationState = CalibrationControlLib.Helper.CalibrationStates.ZeroAdjustmentWithStartClicked;
                         break;
                     case Helper.CalibrationStates.ZeroAdjustmentWithNextClicked:
-                        // The check reads StartButton directly, whereas the other states read the
-                        // sender. For this handler both refer to the same button.
                         if (StartButton.Text == Resources.ParentCalibrationControl_Button1ClickHandler_Restart)
                         {
                             globalDataProvider.globalData.CurrentCalibrationState = CalibrationControlLib.Helper.CalibrationStates.ZeroAdjustmentWithStartClicked;

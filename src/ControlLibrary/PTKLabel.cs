@@ -115,9 +115,8 @@ namespace CalibrationControlLib.ControlLibrary
         /// </summary>
         public void UpdateParameter()
         {
-            // A string's ToString(IFormatProvider) returns the same text, so the label text goes
-            // back unchanged. The dirty flag is cleared only after the value is stored.
-            this.Parameter.ParameterCurrentValue = this.Text.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            // The dirty flag is cleared only after the value is stored.
+            this.Parameter.ParameterCurrentValue = this.Text;
             this.IsInDirtyState = false;
         }
 

@@ -26,9 +26,9 @@ namespace CalibrationControlLib.ControlLibrary
 
         private void PTKNumericUpDown_LostFocus(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty((sender as NumericUpDown).Text))
+            if (string.IsNullOrEmpty(this.Text))
             {
-                (sender as NumericUpDown).Text = (sender as NumericUpDown).Value.ToString();
+                this.Text = this.Value.ToString();
             }
         }
         #endregion
