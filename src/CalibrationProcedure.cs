@@ -370,8 +370,7 @@ namespace CalibrationControlLib
         {
             tbInfoGuideCalib.Clear();
             tbInfoGuideCalib.SelectionStart = 0;
-            string[] array = strings.ToArray();
-            tbInfoGuideCalib.Lines = array;
+            tbInfoGuideCalib.Lines = strings.ToArray();
         }
 
         /// <summary>

@@ -342,8 +342,7 @@ namespace CalibrationControlLib
         internal void ChangeState()
         {
             Helper.CalibrationStates state = globalDataProvider.globalData.CurrentCalibrationState;
-            Helper.CalibrationStates curState = state;
-            switch (curState)
+            switch (state)
             {
                 case Helper.CalibrationStates.CalibrationDisabledState:
                     CalibrationDisabledState();

@@ -75,11 +75,6 @@ namespace CalibrationControlLib
         /// </summary>
         void communicatorRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Result != null)
-            {
-                List<IParameter> parameters = e.Result as List<IParameter>;
-            }
-
             (GlobaldataProvider as GlobalDataProvider).globalData.Initiator.DisplayProgressMessage(false, "");
         }
 

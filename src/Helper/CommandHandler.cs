@@ -232,13 +232,12 @@ namespace CalibrationControlLib.Helper
         {
             if (this.communicator != null)
             {
-                bool isbusy = this.communicator.IsBusy;
                 List<string> parameterids = new List<string>();
                 parameterids.Add(Resources.ResponseParameterID);
                 // The answer to the worker's read can come before the worker completes, and
                 // RunWorkerAsync throws InvalidOperationException while it is busy, so the next read
                 // then waits for the completion.
-                if (isbusy)
+                if (this.communicator.IsBusy)
                 {
                     isReadPending = true;
                 }
