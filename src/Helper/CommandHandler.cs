@@ -132,7 +132,7 @@ namespace CalibrationControlLib.Helper
                 {
                     // A value of 0 after Reset or Cancel means the device is idle and ready for
                     // the actual command.
-                    if (responseregval == 0)
+                    if (responseregval == (int)ResponseEnumeration.ResetState)
                     {
                         if (currentCommand == CommandEnumeration.CancelCommand)
                         {
@@ -148,7 +148,7 @@ namespace CalibrationControlLib.Helper
                             this.globalDataProvider.globalData.MainScreen.WriteParameters(parameters);               
                         }
                     }
-                    else if (responseregval == 1)
+                    else if (responseregval == (int)ResponseEnumeration.UnderExecutionState)
                     {
                         // A value of 1 means the device is still busy, so the register is read
                         // again at once without the worker delay. Any value other than 0, 1 or 3
@@ -158,22 +158,22 @@ namespace CalibrationControlLib.Helper
                         parameterids.Add(Resources.ResponseParameterID);
                         this.globalDataProvider.globalData.MainScreen.ReadParameters(parameterids);
                     }
-                    else if (responseregval == 3)
+                    else if (responseregval == (int)ResponseEnumeration.ErrorState)
                     {
                         globalDataProvider.globalData.Navigator.GetCommandExecutionResult(false);
                     }
                 }
                 else if (commandExecutionStep == CommandExecutionStep.ReadingResponseRegisterForCommandExecution)
                 {
-                    if (responseregval == 2)
+                    if (responseregval == (int)ResponseEnumeration.ExecutionCompletedState)
                     {
                         globalDataProvider.globalData.Navigator.GetCommandExecutionResult(true);
                     }
-                    else if (responseregval == 3)
+                    else if (responseregval == (int)ResponseEnumeration.ErrorState)
                     {
                         globalDataProvider.globalData.Navigator.GetCommandExecutionResult(false);
                     }
-                    else if (responseregval == 1 || responseregval == 0)
+                    else if (responseregval == (int)ResponseEnumeration.UnderExecutionState || responseregval == (int)ResponseEnumeration.ResetState)
                     {
                         // A value of 0 or 1 means the command is still running, so polling goes on
                         // through the delayed worker read.
