@@ -994,7 +994,7 @@ namespace CalibrationControlLib
             }
         }
 
-        private void DisplayDebugInfo(string p)
+        private void DisplayDebugInfo(string message)
         {
         }
 
@@ -1196,9 +1196,9 @@ namespace CalibrationControlLib
             errorDisplay1.Visible = false;
         }
 
-        private void SetVisibilityForCalibrationErrorMessage(bool p)
+        private void SetVisibilityForCalibrationErrorMessage(bool isVisible)
         {
-            calibFunctionDisabledLbl.Visible = p;
+            calibFunctionDisabledLbl.Visible = isVisible;
         }
         #endregion
 

@@ -291,9 +291,9 @@ namespace CalibrationControlLib
             Visible = true;
             ChangeSegmentResultVisibility(globalDataProvider.globalData.Initiator.GetNumberOfSelectedSegments());
             LInfoEndOfCalib.Visible = false;
-            var tbs = new List<string>();
-            tbs.Add(Resources.CalibrationProcedure_RestartCalibManager_Please_check_there_is_no_load_on_the_load_cell_then_click_Next_button_to_launch_zero_acquisition);
-            UpdateUserInformation(tbs);
+            var guideMessages = new List<string>();
+            guideMessages.Add(Resources.CalibrationProcedure_RestartCalibManager_Please_check_there_is_no_load_on_the_load_cell_then_click_Next_button_to_launch_zero_acquisition);
+            UpdateUserInformation(guideMessages);
         }
 
         public void PhysicalCalibrationWithNext1Clicked()
@@ -377,7 +377,7 @@ namespace CalibrationControlLib
         /// Green marks success and red marks failure. The label is made visible even in states that
         /// had hidden it.
         /// </summary>
-        internal void ChangeCalibResult(string p, bool issuccess)
+        internal void ChangeCalibResult(string message, bool issuccess)
         {
             LInfoEndOfCalib.Visible = true;
             if (issuccess)
@@ -388,7 +388,7 @@ namespace CalibrationControlLib
             {
                 LInfoEndOfCalib.ForeColor = Color.Red;
             }
-            LInfoEndOfCalib.Text = p;
+            LInfoEndOfCalib.Text = message;
         }
 
         internal void SetSegmentResult(string value)
@@ -566,9 +566,9 @@ namespace CalibrationControlLib
         internal void ReadParameters()
         {
             //Read directly all parameter that should be loaded for current state
-            List<IParameter> parametername = GetListOfParameters();
+            List<IParameter> parameters = GetListOfParameters();
             var parameterstoread = new List<string>();
-            foreach (IParameter parameter in parametername)
+            foreach (IParameter parameter in parameters)
             {
                 parameterstoread.Add(parameter.ParameterID);
             }

@@ -1454,7 +1454,7 @@ namespace CalibrationControlLib
                 }
             }
         }
-        private void DisplayDebugInfo(string p)
+        private void DisplayDebugInfo(string message)
         {
             
         }

@@ -83,22 +83,22 @@ namespace CalibrationControlLib
             // The worker argument must be a DoWorkEventArgs wrapping the payload. A List<string>
             // means a read and a List<IParameter> means a write. Passing a bare list throws at
             // this cast chain.
-            List<string> par = (e.Argument as DoWorkEventArgs).Argument as List<string>;
+            List<string> readParameterIDs = (e.Argument as DoWorkEventArgs).Argument as List<string>;
 
-            if (par != null)
+            if (readParameterIDs != null)
             {
                 List<IParameter> parameters = new List<IParameter>();
                 // The read result goes into e.Result, where the completed handler receives it.
-                UserFunction.ReadParameters(par, out parameters);
+                UserFunction.ReadParameters(readParameterIDs, out parameters);
                 e.Result = parameters;
                 return;
             }
 
-            List<IParameter> wpar = (e.Argument as DoWorkEventArgs).Argument as List<IParameter>;
+            List<IParameter> writeParameters = (e.Argument as DoWorkEventArgs).Argument as List<IParameter>;
 
-            if (wpar != null)
+            if (writeParameters != null)
             {
-                userFunction.WriteParameters(wpar);
+                userFunction.WriteParameters(writeParameters);
             }
         }
 
@@ -370,7 +370,7 @@ namespace CalibrationControlLib
             }
         }
 
-        private void DisplayDebugInfo(string p)
+        private void DisplayDebugInfo(string message)
         {
         }
 
@@ -440,19 +440,19 @@ namespace CalibrationControlLib
         /// <summary>
         /// Update the UI with Parameter Writing Result.
         /// </summary>
-        /// <param name="p"></param>
-        private void SendResult(bool p)
+        /// <param name="isSuccessful"></param>
+        private void SendResult(bool isSuccessful)
         {
             List<IParameter> parameters = currentWritingParameters as List<IParameter>;
             // The result goes to the handlers only when the last write was exactly the single
             // command parameter. All other writes report to the Initiator.
             if (parameters != null && parameters.Count == 1 && parameters[0].ParameterID == Resources.CommandParameterID)
             {
-                (GlobaldataProvider as GlobalDataProvider).SendResultsToHandlers(p);
+                (GlobaldataProvider as GlobalDataProvider).SendResultsToHandlers(isSuccessful);
             }
             else
             {
-                (GlobaldataProvider as GlobalDataProvider).globalData.Initiator.UpdateWriteResult(p);
+                (GlobaldataProvider as GlobalDataProvider).globalData.Initiator.UpdateWriteResult(isSuccessful);
             }
         }
 

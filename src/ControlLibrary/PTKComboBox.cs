@@ -195,7 +195,7 @@ namespace CalibrationControlLib.ControlLibrary
                     if (keysArray.Length != valuesArray.Length)
                         return;
                     Dictionary<string, string> displayDictionary = new Dictionary<string, string>();
-                    int intValue = 0;
+                    int index = 0;
                     bool foundParam = false;
                     for (int counter = 0; counter < keysArray.Length; counter++)
                     {
@@ -204,12 +204,12 @@ namespace CalibrationControlLib.ControlLibrary
                         displayDictionary.Add(arrayItem, valuesArray[counter].Trim());                        
                         if (valuesArray[counter].Trim() == Parameter.ParameterCurrentValue.Trim())
                         {
-                            intValue = counter;
+                            index = counter;
                             foundParam = true;
                         }
                         else if (valuesArray[counter].Trim() == "μdef" && Parameter.ParameterCurrentValue.Trim()=="µdef")
                         {
-                            intValue = counter;
+                            index = counter;
                             foundParam = true;
                         }
                     }
@@ -221,7 +221,7 @@ namespace CalibrationControlLib.ControlLibrary
                         if (!foundParam)
                         {
                             displayDictionary.Add(Parameter.ParameterCurrentValue.Trim(),Parameter.ParameterCurrentValue.Trim());
-                            intValue = keysArray.Length;
+                            index = keysArray.Length;
                         }
                     }
                     else
@@ -232,9 +232,9 @@ namespace CalibrationControlLib.ControlLibrary
                     DisplayMember = "Key";
                     ValueMember = "Value";
                     DataSource = new BindingSource(displayDictionary, null);
-                    SelectedIndex = intValue;
+                    SelectedIndex = index;
                     // This becomes the fallback index used by LostFocus.
-                    previousIndex = intValue;
+                    previousIndex = index;
                 }
             }
             catch (Exception e)

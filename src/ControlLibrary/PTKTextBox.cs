@@ -82,17 +82,17 @@ namespace CalibrationControlLib.ControlLibrary
             }
             else
             {
-                double lLimitresult, hLimitvalue;
-                if (double.TryParse(this.Parameter.ParameterLowLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out lLimitresult) &&
-                    double.TryParse(this.Parameter.ParameterHighLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out hLimitvalue))
+                double lowLimit, highLimit;
+                if (double.TryParse(this.Parameter.ParameterLowLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out lowLimit) &&
+                    double.TryParse(this.Parameter.ParameterHighLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out highLimit))
                 {
-                    double entrd;
-                    if (double.TryParse(this.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out entrd))
+                    double enteredValue;
+                    if (double.TryParse(this.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out enteredValue))
                     {
                         // Numeric limits are inclusive: with 0 and 100, both 100 and 0 pass and
                         // 100.5 fails. Text that does not parse as a number fails, but limits that
                         // do not parse let any text pass.
-                        if (entrd > hLimitvalue || entrd < lLimitresult)
+                        if (enteredValue > highLimit || enteredValue < lowLimit)
                             limitmatch = false;
                     }
                     else
@@ -171,9 +171,9 @@ namespace CalibrationControlLib.ControlLibrary
             IsInDirtyState = false;
         }
 
-        private string ModifyText(string p)
+        private string ModifyText(string text)
         {
-            var stringLength = p.Length;
+            var stringLength = text.Length;
             int lowLimit, highLimit;
             if (int.TryParse(this.Parameter.ParameterLowLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out lowLimit) &&
                 int.TryParse(this.Parameter.ParameterHighLimit, NumberStyles.Any, CultureInfo.InvariantCulture, out highLimit) &&
@@ -185,10 +185,10 @@ namespace CalibrationControlLib.ControlLibrary
                 {
                     modifiedText.Append(" ");
                 }
-                modifiedText.Append(p);
+                modifiedText.Append(text);
                 return modifiedText.ToString();
             }
-            return p;
+            return text;
         }
 
         #endregion
