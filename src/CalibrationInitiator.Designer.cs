@@ -53,7 +53,7 @@ namespace CalibrationControlLib
         this.LCalibLoad2 = new CalibrationControlLib.ControlLibrary.PTKLabel();
         this.LCalibLoad1 = new CalibrationControlLib.ControlLibrary.PTKLabel();
         this.LNbrSegments = new CalibrationControlLib.ControlLibrary.PTKLabel();
-        this.cbNbofSegments = new CalibrationControlLib.ControlLibrary.PTKNumericUpDown();
+        this.tbNbofSegments = new CalibrationControlLib.ControlLibrary.PTKNumericUpDown();
         this.tbZeroSensitivity = new CalibrationControlLib.ControlLibrary.PTKTextBox();
         this.tbSensorSensitivity = new CalibrationControlLib.ControlLibrary.PTKTextBox();
         this.tbCalibLoad3 = new CalibrationControlLib.ControlLibrary.PTKNumericUpDown();
@@ -67,7 +67,7 @@ namespace CalibrationControlLib
         ((System.ComponentModel.ISupportInitialize)(this.tbMaxcapacity)).BeginInit();
         this.gbCalibrationModes.SuspendLayout();
         this.gbCalibrationParameters.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.cbNbofSegments)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.tbNbofSegments)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tbCalibLoad3)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tbCalibLoad2)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tbCalibLoad1)).BeginInit();
@@ -265,7 +265,7 @@ namespace CalibrationControlLib
         this.gbCalibrationParameters.Controls.Add(this.LCalibLoad2);
         this.gbCalibrationParameters.Controls.Add(this.LCalibLoad1);
         this.gbCalibrationParameters.Controls.Add(this.LNbrSegments);
-        this.gbCalibrationParameters.Controls.Add(this.cbNbofSegments);
+        this.gbCalibrationParameters.Controls.Add(this.tbNbofSegments);
         this.gbCalibrationParameters.Controls.Add(this.tbZeroSensitivity);
         this.gbCalibrationParameters.Controls.Add(this.tbSensorSensitivity);
         this.gbCalibrationParameters.Controls.Add(this.tbCalibLoad3);
@@ -396,18 +396,18 @@ namespace CalibrationControlLib
         this.LNbrSegments.TabIndex = 9;
         this.LNbrSegments.Text = "Number of segments";
         // 
-        // cbNbofSegments
+        // tbNbofSegments
         // 
-        this.cbNbofSegments.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.cbNbofSegments.ForeColor = System.Drawing.Color.Black;
-        this.cbNbofSegments.globalDataProvider = null;
-        this.cbNbofSegments.IsInDirtyState = false;
-        this.cbNbofSegments.IsInitialized = false;
-        this.cbNbofSegments.Location = new System.Drawing.Point(146, 35);
-        this.cbNbofSegments.Name = "cbNbofSegments";
-        this.cbNbofSegments.Parameter = null;
-        this.cbNbofSegments.Size = new System.Drawing.Size(169, 21);
-        this.cbNbofSegments.TabIndex = 8;
+        this.tbNbofSegments.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.tbNbofSegments.ForeColor = System.Drawing.Color.Black;
+        this.tbNbofSegments.globalDataProvider = null;
+        this.tbNbofSegments.IsInDirtyState = false;
+        this.tbNbofSegments.IsInitialized = false;
+        this.tbNbofSegments.Location = new System.Drawing.Point(146, 35);
+        this.tbNbofSegments.Name = "tbNbofSegments";
+        this.tbNbofSegments.Parameter = null;
+        this.tbNbofSegments.Size = new System.Drawing.Size(169, 21);
+        this.tbNbofSegments.TabIndex = 8;
         // 
         // tbZeroSensitivity
         // 
@@ -563,7 +563,7 @@ namespace CalibrationControlLib
         this.gbCalibrationModes.PerformLayout();
         this.gbCalibrationParameters.ResumeLayout(false);
         this.gbCalibrationParameters.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.cbNbofSegments)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.tbNbofSegments)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tbCalibLoad3)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tbCalibLoad2)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tbCalibLoad1)).EndInit();
@@ -591,7 +591,7 @@ namespace CalibrationControlLib
         internal PTKComboBox cbDecimalpointPosition;
         internal PTKComboBox cbScaleInterval;
         internal PTKComboBox cbUnit;
-        internal PTKNumericUpDown cbNbofSegments;
+        internal PTKNumericUpDown tbNbofSegments;
         internal PTKTextBox tbZeroSensitivity;
         internal PTKTextBox tbSensorSensitivity;
         internal PTKNumericUpDown tbCalibLoad3;

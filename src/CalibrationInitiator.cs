@@ -73,7 +73,7 @@ namespace CalibrationControlLib
             LCalibLoad2.globalDataProvider = globalDataProvider;
             LCalibLoad1.globalDataProvider = globalDataProvider;
             LNbrSegments.globalDataProvider = globalDataProvider;
-            cbNbofSegments.globalDataProvider = globalDataProvider;
+            tbNbofSegments.globalDataProvider = globalDataProvider;
             tbZeroSensitivity.globalDataProvider = globalDataProvider;
             tbSensorSensitivity.globalDataProvider = globalDataProvider;
             tbCalibLoad3.globalDataProvider = globalDataProvider;
@@ -110,7 +110,7 @@ namespace CalibrationControlLib
             tbCalibLoad1.ValueChanged += new EventHandler(NumericUpDownValueChanged);
             tbCalibLoad2.ValueChanged += new EventHandler(NumericUpDownValueChanged);
             tbCalibLoad3.ValueChanged += new EventHandler(NumericUpDownValueChanged);
-            cbNbofSegments.ValueChanged += new EventHandler(NumericUpDownValueChanged);
+            tbNbofSegments.ValueChanged += new EventHandler(NumericUpDownValueChanged);
 
         }
 
@@ -146,10 +146,10 @@ namespace CalibrationControlLib
                     numericud.IsInDirtyState = true;
                 }
 
-                if (numericud == cbNbofSegments)
+                if (numericud == tbNbofSegments)
                 {
                     // Keeps the enabled load boxes in step with the segment count as it changes.
-                    DisplayNumberOfCalibrationLoads((int)cbNbofSegments.Value);
+                    DisplayNumberOfCalibrationLoads((int)tbNbofSegments.Value);
                 }
             }
             ChangeApplyButtonStateOnDirtyState(sender);
@@ -195,7 +195,7 @@ namespace CalibrationControlLib
         private void ChangeApplyButtonStateOnDirtyState(Object sender)
         {
             // Branch order decides which group a control belongs to. Scaling controls are tested
-            // first, and span before physical. So cbNbofSegments and load 1 count as span inputs
+            // first, and span before physical. So tbNbofSegments and load 1 count as span inputs
             // in span mode and as physical inputs otherwise.
             if (IsScalingParameter(sender))
             {
@@ -277,7 +277,7 @@ namespace CalibrationControlLib
 
         private bool IsPhysicalParameterDirty()
         {
-            if (tbCalibLoad1.IsInDirtyState || tbCalibLoad2.IsInDirtyState || tbCalibLoad3.IsInDirtyState || cbNbofSegments.IsInDirtyState)
+            if (tbCalibLoad1.IsInDirtyState || tbCalibLoad2.IsInDirtyState || tbCalibLoad3.IsInDirtyState || tbNbofSegments.IsInDirtyState)
             {
                 return true;
             }
@@ -301,7 +301,7 @@ namespace CalibrationControlLib
                 // Load 1 counts as a span input only while load 2 is hidden, which is the span
                 // layout (SetVisibilityForSpanAdjustment shows load 1 alone). Outside mode index 2
                 // these controls fall through to the physical branch.
-                if (cbNbofSegments == ptkcontrol || (ptkcontrol == tbCalibLoad1 && (!tbCalibLoad2.Visible)))
+                if (tbNbofSegments == ptkcontrol || (ptkcontrol == tbCalibLoad1 && (!tbCalibLoad2.Visible)))
                 {
                     return true;
                 }
@@ -320,7 +320,7 @@ namespace CalibrationControlLib
 
         private bool IsPhysicalScalingParameter(Object ptkcontrol)
         {
-            if (ptkcontrol == tbCalibLoad1 || ptkcontrol == tbCalibLoad2 || ptkcontrol == tbCalibLoad3 || ptkcontrol == cbNbofSegments)
+            if (ptkcontrol == tbCalibLoad1 || ptkcontrol == tbCalibLoad2 || ptkcontrol == tbCalibLoad3 || ptkcontrol == tbNbofSegments)
             {
                 return true;
             }
@@ -483,9 +483,9 @@ namespace CalibrationControlLib
                     return;
                 }
 
-                if (sender == cbNbofSegments)
+                if (sender == tbNbofSegments)
                 {
-                    DisplayNumberOfCalibrationLoads((int)cbNbofSegments.Value);
+                    DisplayNumberOfCalibrationLoads((int)tbNbofSegments.Value);
                 }
 
                 if (customctrl.IsInitialized)
@@ -544,7 +544,7 @@ namespace CalibrationControlLib
             LDecimalPointPosition.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_DecimalPointPosition_ID"));
             cbDecimalpointPosition.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_DecimalPointPosition_ID"));
             LNbrSegments.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_NbrOfSegment_ID"));
-            cbNbofSegments.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_NbrOfSegment_ID"));
+            tbNbofSegments.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_NbrOfSegment_ID"));
             LSensorSensitivity.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_SensorSensitivity_ID"));
             tbSensorSensitivity.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_SensorSensitivity_ID"));
             LZeroSensitivity.AttachParameterToControl(globalDataProvider.globalData.Collection.GetParameter("P_ZeroSensitivity_ID"));
@@ -568,14 +568,14 @@ namespace CalibrationControlLib
         private void SetVisibilityForSpanAdjustment(bool isvisible)
         {
             LNbrSegments.Visible = isvisible;
-            cbNbofSegments.Visible = isvisible;
+            tbNbofSegments.Visible = isvisible;
             if (isvisible)
             {
                 // Span adjustment always uses one segment, so the count is forced to 1 and locked.
                 // While the control is initialized, this assignment raises ValueChanged. That
                 // updates the control's dirty flag and enables load 1 only.
-                cbNbofSegments.Value = 1;
-                cbNbofSegments.Enabled = false;
+                tbNbofSegments.Value = 1;
+                tbNbofSegments.Enabled = false;
             }
 
             LCalibLoad1.Visible = isvisible;
@@ -589,13 +589,13 @@ namespace CalibrationControlLib
         /// <param name="isvisible"></param>
         private void SetVisibilityForPhysicalCalibrationParameters(bool isvisible)
         {
-            cbNbofSegments.Visible = isvisible ;
+            tbNbofSegments.Visible = isvisible ;
             LNbrSegments.Visible = isvisible;
             if (isvisible)
             {
                 // Re-enables the segment count that span mode locked. Its value is kept, so after
                 // span mode it starts at 1.
-                cbNbofSegments.Enabled = true ;
+                tbNbofSegments.Enabled = true ;
             }
 
             LCalibLoad1.Visible = isvisible;
@@ -607,7 +607,7 @@ namespace CalibrationControlLib
             if (isvisible)
             {
                 // Only Enabled depends on the segment count; all three load boxes stay visible.
-                DisplayNumberOfCalibrationLoads((int)cbNbofSegments.Value);
+                DisplayNumberOfCalibrationLoads((int)tbNbofSegments.Value);
             }
 
         }
@@ -744,7 +744,7 @@ namespace CalibrationControlLib
                                 AddParameterForRead(parameters, cbDecimalpointPosition);
                                 AddParameterForRead(parameters, tbSensorSensitivity);
                                 AddParameterForRead(parameters, tbZeroSensitivity);
-                                AddParameterForRead(parameters, cbNbofSegments);
+                                AddParameterForRead(parameters, tbNbofSegments);
                                 AddParameterForRead(parameters, tbCalibLoad1);
                                 AddParameterForRead(parameters, tbCalibLoad2);
                                 AddParameterForRead(parameters, tbCalibLoad3);
@@ -818,7 +818,7 @@ namespace CalibrationControlLib
                             AddParameterForWrite(parameters, cbUnit);
                             AddParameterForWrite(parameters, cbScaleInterval);
                             AddParameterForWrite(parameters, cbDecimalpointPosition);
-                            AddParameterForWrite(parameters, cbNbofSegments);
+                            AddParameterForWrite(parameters, tbNbofSegments);
                             AddParameterForWrite(parameters, tbCalibLoad1);
                             AddParameterForWrite(parameters, tbCalibLoad2);
                             AddParameterForWrite(parameters, tbCalibLoad3);
@@ -835,7 +835,7 @@ namespace CalibrationControlLib
                             AddParameterForWrite(parameters, cbUnit);
                             AddParameterForWrite(parameters, cbScaleInterval);
                             AddParameterForWrite(parameters, cbDecimalpointPosition);
-                            AddParameterForWrite(parameters, cbNbofSegments);
+                            AddParameterForWrite(parameters, tbNbofSegments);
                             AddParameterForWrite(parameters, tbCalibLoad1);
                             AddParameterForWrite(parameters, tbCalibLoad2);
                             AddParameterForWrite(parameters, tbCalibLoad3);
@@ -857,7 +857,7 @@ namespace CalibrationControlLib
         internal string GetNumberOfSelectedSegments()
         {
             // Invariant culture always gives a "." separator and no grouping, so 2 becomes "2".
-            return cbNbofSegments.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return tbNbofSegments.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -118,7 +118,7 @@ namespace CalibrationControlLib.Tests
             using (TestHost host = new TestHost().Open())
             {
                 host.SelectMode(3);
-                host.Find<NumericUpDown>("cbNbofSegments").Value = 2;
+                host.Find<NumericUpDown>("tbNbofSegments").Value = 2;
                 Assert.True(host.Find<NumericUpDown>("tbCalibLoad2").Enabled);
                 Assert.False(host.Find<NumericUpDown>("tbCalibLoad3").Enabled);
                 host.Click("applyButton");
