@@ -1106,7 +1106,7 @@ namespace CalibrationControlLib
                     SpanAdjustmentWithStartClicked();
                     break;
                 case CalibrationStates.SpanAdjustmentWithSaveClicked:
-                    SpanAdjustmentWithStartClicked();
+                    SpanAdjustmentWithSaveClicked();
                     break;
                 case CalibrationStates.InitialStateWithPhysicalCalibrationSelection:
                     InitialStateWithPhysicalCalibrationSelection();
@@ -1127,7 +1127,7 @@ namespace CalibrationControlLib
                     PhysicalCalibrationWithNext2Clicked();
                     break;
                 case CalibrationStates.PhysicalCalibrationWithNext3Clicked:
-                    PhysicalCalibrationWithNext2Clicked();
+                    PhysicalCalibrationWithNext3Clicked();
                     break;
                 case CalibrationStates.PhysicalCalibrationWithNext4Clicked:
                     PhysicalCalibrationWithNext4Clicked();
