@@ -96,8 +96,8 @@ namespace CalibrationControlLib
                     return param;
                 }
             }
-            // The placeholder is returned but never added to ParameterList, so each call for an
-            // unknown ID builds a new object and its value does not persist.
+            // Initialize below adds the placeholder to ParameterList, so a later call for the same
+            // ID returns this object.
             IParameter newparam = new Parameter(globalDataProvider.globalData.MainScreen);
             // Every field except the ID is set to an empty string.
             newparam.Initialize(parameterid, "", "", "", "", "", "", "", "", "", "", "", "", "");

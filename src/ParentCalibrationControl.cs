@@ -28,11 +28,11 @@ namespace CalibrationControlLib
          private BackgroundWorker communicator = new BackgroundWorker();
 
         //Keeping track of last read and write commands.
-         private object currentWritingParameters;
          /// <summary>
          /// SendResult reads currentWritingParameters to route the next write response. Each new
          /// request overwrites the previous one.
          /// </summary>
+         private object currentWritingParameters;
          private object currentReadingParameters;
 
         /// <summary>

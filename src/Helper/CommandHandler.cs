@@ -26,8 +26,8 @@ namespace CalibrationControlLib.Helper
         private int waitingTime = 500;
         private int currentTrial = 0;
         /// <summary>
-        /// A failed write is retried until currentTrial reaches this value, so a step gets at most
-        /// 3 attempts in all.
+        /// A failed write is retried until currentTrial reaches this value, so a command gets at
+        /// most 3 attempts in all.
         /// </summary>
         private int numberOfTrials = 3;
         /// <summary>
